@@ -251,6 +251,27 @@ namespace AnotoGenericStreamer {
         [System.Runtime.InteropServices.TypeLibFunc(((System.Int16)(64)))]
         [System.Runtime.InteropServices.DispId(16)]
         public virtual extern void internalGetReport([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial, [System.Runtime.InteropServices.In()] System.Byte reportId, [System.Runtime.InteropServices.In()] System.Boolean useControlChannel, out System.UInt16 pReportData);
+
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event AnotoGenericStreamer._IPenManagerEvents_PenConnectedEventHandler PenConnected;
+
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event AnotoGenericStreamer._IPenManagerEvents_PenDisconnectedEventHandler PenDisconnected;
+
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event AnotoGenericStreamer._IPenManagerEvents_PenDownEventHandler PenDown;
+
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event AnotoGenericStreamer._IPenManagerEvents_NewCoordinateEventHandler NewCoordinate;
+
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event AnotoGenericStreamer._IPenManagerEvents_PenUpEventHandler PenUp;
+
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event AnotoGenericStreamer._IPenManagerEvents_PenErrorEventHandler PenError;
+
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event AnotoGenericStreamer._IPenManagerEvents_DecodingStatusEventHandler DecodingStatus;
     }
 
     /// <summary>
@@ -293,5 +314,182 @@ namespace AnotoGenericStreamer {
         ADP_501 = 3,
 
         ADE_511 = 4,
+    }
+
+    /// <summary>
+    /// The source interface of PenManagerClass: the native component calls these on each advised sink.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("B8C60D50-006D-4FA2-89EB-C236CC0B9815")]
+    [System.Runtime.InteropServices.InterfaceType(((System.Int16)(2)))]
+    public interface _IPenManagerEvents {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(1)]
+        void PenConnected([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("AnotoGenericStreamer.PenType")] PenType penType);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(2)]
+        void PenDisconnected([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(3)]
+        void PenDown([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("AnotoGenericStreamer.PenTipType")] PenTipType penTipType);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(4)]
+        void NewCoordinate([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial, [System.Runtime.InteropServices.In()] System.Single x, [System.Runtime.InteropServices.In()] System.Single y, [System.Runtime.InteropServices.In()] System.Byte force);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(5)]
+        void PenUp([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(6)]
+        void PenError([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("AnotoGenericStreamer.PenErrorCode")] PenErrorCode errorCode);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(7)]
+        void DecodingStatus([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("AnotoGenericStreamer.DecodingStatusType")] DecodingStatusType status);
+    }
+
+    public delegate void _IPenManagerEvents_PenConnectedEventHandler(System.String penSerial, PenType penType);
+
+    public delegate void _IPenManagerEvents_PenDisconnectedEventHandler(System.String penSerial);
+
+    public delegate void _IPenManagerEvents_PenDownEventHandler(System.String penSerial, PenTipType penTipType);
+
+    public delegate void _IPenManagerEvents_NewCoordinateEventHandler(System.String penSerial, System.Single x, System.Single y, System.Byte force);
+
+    public delegate void _IPenManagerEvents_PenUpEventHandler(System.String penSerial);
+
+    public delegate void _IPenManagerEvents_PenErrorEventHandler(System.String penSerial, PenErrorCode errorCode);
+
+    public delegate void _IPenManagerEvents_DecodingStatusEventHandler(System.String penSerial, DecodingStatusType status);
+
+    [System.Runtime.InteropServices.ComEventInterface(typeof(AnotoGenericStreamer._IPenManagerEvents), typeof(AnotoGenericStreamer._IPenManagerEvents_EventProvider))]
+    public interface _IPenManagerEvents_Event {
+        event AnotoGenericStreamer._IPenManagerEvents_PenConnectedEventHandler PenConnected;
+        event AnotoGenericStreamer._IPenManagerEvents_PenDisconnectedEventHandler PenDisconnected;
+        event AnotoGenericStreamer._IPenManagerEvents_PenDownEventHandler PenDown;
+        event AnotoGenericStreamer._IPenManagerEvents_NewCoordinateEventHandler NewCoordinate;
+        event AnotoGenericStreamer._IPenManagerEvents_PenUpEventHandler PenUp;
+        event AnotoGenericStreamer._IPenManagerEvents_PenErrorEventHandler PenError;
+        event AnotoGenericStreamer._IPenManagerEvents_DecodingStatusEventHandler DecodingStatus;
+    }
+
+    /// <summary>
+    /// The runtime creates this with the COM object when a handler is first added to an event of
+    /// _IPenManagerEvents_Event. All handlers share one sink, advised while any handler is set.
+    /// </summary>
+    internal sealed class _IPenManagerEvents_EventProvider : AnotoGenericStreamer._IPenManagerEvents_Event, System.IDisposable {
+        private readonly System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        private AnotoGenericStreamer._IPenManagerEvents_SinkHelper m_SinkHelper;
+        private System.Int32 m_dwCookie;
+
+        public _IPenManagerEvents_EventProvider(System.Object pointContainer) {
+            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)pointContainer;
+        }
+
+        private AnotoGenericStreamer._IPenManagerEvents_SinkHelper Advise() {
+            if (m_SinkHelper == null) {
+                System.Guid iid = typeof(AnotoGenericStreamer._IPenManagerEvents).GUID;
+                m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
+                AnotoGenericStreamer._IPenManagerEvents_SinkHelper sink = new AnotoGenericStreamer._IPenManagerEvents_SinkHelper();
+                m_ConnectionPoint.Advise(sink, out m_dwCookie);
+                m_SinkHelper = sink;
+            }
+            return m_SinkHelper;
+        }
+
+        private void Unadvise(System.Boolean always) {
+            if (m_SinkHelper != null && (always || m_SinkHelper.IsEmpty)) {
+                m_ConnectionPoint.Unadvise(m_dwCookie);
+                m_ConnectionPoint = null;
+                m_SinkHelper = null;
+            }
+        }
+
+        public event AnotoGenericStreamer._IPenManagerEvents_PenConnectedEventHandler PenConnected {
+            add { lock (this) { Advise().m_PenConnectedDelegate += value; } }
+            remove { lock (this) { if (m_SinkHelper != null) { m_SinkHelper.m_PenConnectedDelegate -= value; Unadvise(false); } } }
+        }
+
+        public event AnotoGenericStreamer._IPenManagerEvents_PenDisconnectedEventHandler PenDisconnected {
+            add { lock (this) { Advise().m_PenDisconnectedDelegate += value; } }
+            remove { lock (this) { if (m_SinkHelper != null) { m_SinkHelper.m_PenDisconnectedDelegate -= value; Unadvise(false); } } }
+        }
+
+        public event AnotoGenericStreamer._IPenManagerEvents_PenDownEventHandler PenDown {
+            add { lock (this) { Advise().m_PenDownDelegate += value; } }
+            remove { lock (this) { if (m_SinkHelper != null) { m_SinkHelper.m_PenDownDelegate -= value; Unadvise(false); } } }
+        }
+
+        public event AnotoGenericStreamer._IPenManagerEvents_NewCoordinateEventHandler NewCoordinate {
+            add { lock (this) { Advise().m_NewCoordinateDelegate += value; } }
+            remove { lock (this) { if (m_SinkHelper != null) { m_SinkHelper.m_NewCoordinateDelegate -= value; Unadvise(false); } } }
+        }
+
+        public event AnotoGenericStreamer._IPenManagerEvents_PenUpEventHandler PenUp {
+            add { lock (this) { Advise().m_PenUpDelegate += value; } }
+            remove { lock (this) { if (m_SinkHelper != null) { m_SinkHelper.m_PenUpDelegate -= value; Unadvise(false); } } }
+        }
+
+        public event AnotoGenericStreamer._IPenManagerEvents_PenErrorEventHandler PenError {
+            add { lock (this) { Advise().m_PenErrorDelegate += value; } }
+            remove { lock (this) { if (m_SinkHelper != null) { m_SinkHelper.m_PenErrorDelegate -= value; Unadvise(false); } } }
+        }
+
+        public event AnotoGenericStreamer._IPenManagerEvents_DecodingStatusEventHandler DecodingStatus {
+            add { lock (this) { Advise().m_DecodingStatusDelegate += value; } }
+            remove { lock (this) { if (m_SinkHelper != null) { m_SinkHelper.m_DecodingStatusDelegate -= value; Unadvise(false); } } }
+        }
+
+        public void Dispose() {
+            lock (this) { Unadvise(true); }
+        }
+    }
+
+    [System.Runtime.InteropServices.ClassInterface(((System.Int16)(0)))]
+    internal sealed class _IPenManagerEvents_SinkHelper : AnotoGenericStreamer._IPenManagerEvents {
+        public AnotoGenericStreamer._IPenManagerEvents_PenConnectedEventHandler m_PenConnectedDelegate;
+        public AnotoGenericStreamer._IPenManagerEvents_PenDisconnectedEventHandler m_PenDisconnectedDelegate;
+        public AnotoGenericStreamer._IPenManagerEvents_PenDownEventHandler m_PenDownDelegate;
+        public AnotoGenericStreamer._IPenManagerEvents_NewCoordinateEventHandler m_NewCoordinateDelegate;
+        public AnotoGenericStreamer._IPenManagerEvents_PenUpEventHandler m_PenUpDelegate;
+        public AnotoGenericStreamer._IPenManagerEvents_PenErrorEventHandler m_PenErrorDelegate;
+        public AnotoGenericStreamer._IPenManagerEvents_DecodingStatusEventHandler m_DecodingStatusDelegate;
+
+        public System.Boolean IsEmpty {
+            get { return m_PenConnectedDelegate == null && m_PenDisconnectedDelegate == null && m_PenDownDelegate == null && m_NewCoordinateDelegate == null && m_PenUpDelegate == null && m_PenErrorDelegate == null && m_DecodingStatusDelegate == null; }
+        }
+
+        public void PenConnected(System.String penSerial, PenType penType) {
+            if (m_PenConnectedDelegate != null) m_PenConnectedDelegate(penSerial, penType);
+        }
+
+        public void PenDisconnected(System.String penSerial) {
+            if (m_PenDisconnectedDelegate != null) m_PenDisconnectedDelegate(penSerial);
+        }
+
+        public void PenDown(System.String penSerial, PenTipType penTipType) {
+            if (m_PenDownDelegate != null) m_PenDownDelegate(penSerial, penTipType);
+        }
+
+        public void NewCoordinate(System.String penSerial, System.Single x, System.Single y, System.Byte force) {
+            if (m_NewCoordinateDelegate != null) m_NewCoordinateDelegate(penSerial, x, y, force);
+        }
+
+        public void PenUp(System.String penSerial) {
+            if (m_PenUpDelegate != null) m_PenUpDelegate(penSerial);
+        }
+
+        public void PenError(System.String penSerial, PenErrorCode errorCode) {
+            if (m_PenErrorDelegate != null) m_PenErrorDelegate(penSerial, errorCode);
+        }
+
+        public void DecodingStatus(System.String penSerial, DecodingStatusType status) {
+            if (m_DecodingStatusDelegate != null) m_DecodingStatusDelegate(penSerial, status);
+        }
     }
 }

@@ -1,0 +1,7 @@
+build:
+	dotnet build src
+
+# No tests yet: the build is the check.
+test: build
+
+.PHONY: build test
