@@ -7,8 +7,8 @@ build:
 $(STUB): stubs/ole32.c
 	gcc -shared -fPIC -O2 -Wall -o $@ $<
 
-# No tests yet: the build is the check.
-test: build
+test: $(STUB)
+	LD_LIBRARY_PATH=$(CURDIR)/stubs PEN_SESSION=$(CURDIR)/tests/session.txt dotnet test tests
 
 example: $(STUB)
 	dotnet build example
