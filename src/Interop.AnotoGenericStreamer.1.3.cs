@@ -16,20 +16,19 @@ namespace AnotoGenericStreamer {
     /// <summary>
     /// The runtime binds calls on this ComImport interface by vtable slot in declaration order, not
     /// by name or DispId. Reordering, inserting or removing members here sends calls to the wrong
-    /// native function. TypeLibType 4288 is 0x10C0, which marks the interface dual, non-extensible
-    /// and dispatchable.
+    /// native function.
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.TypeLibType(((System.Int16)(4288)))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.Guid("4EAB346B-AA3D-42BE-9E32-3593D39EB883")]
     public interface IPenManager {
 
         /// <summary>
-        /// TypeLibFunc 64 is the hidden flag. The method stays callable but is left out of browsers
+        /// FHidden hides the method: it stays callable but is left out of browsers
         /// and IntelliSense-like listings generated from the type library.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFunc(((System.Int16)(64)))]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(2)]
         void DisconnectBTStreamer();
 
@@ -83,7 +82,7 @@ namespace AnotoGenericStreamer {
         void SetPenActionArea([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial, [System.Runtime.InteropServices.In()] System.Byte areaType, [System.Runtime.InteropServices.In()] System.UInt16 areaValue);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFunc(((System.Int16)(64)))]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(11)]
         void ShutdownPen([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial);
 
@@ -101,7 +100,7 @@ namespace AnotoGenericStreamer {
         void GetEraserVertex([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("AnotoGenericStreamer.PenTipType")] PenTipType PenTipType, [System.Runtime.InteropServices.In()] System.UInt16 index, out System.Single pX, out System.Single pY);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFunc(((System.Int16)(64)))]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(14)]
         void SetPenHoverMode([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial, [System.Runtime.InteropServices.In()] System.Boolean hoverMode);
 
@@ -110,12 +109,12 @@ namespace AnotoGenericStreamer {
         /// the channel the report is sent on.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFunc(((System.Int16)(64)))]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(15)]
         void internalSetReport([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial, [System.Runtime.InteropServices.In()] System.Byte reportId, [System.Runtime.InteropServices.In()] System.UInt16 reportData, [System.Runtime.InteropServices.In()] System.Boolean useControlChannel);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFunc(((System.Int16)(64)))]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(16)]
         void internalGetReport([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial, [System.Runtime.InteropServices.In()] System.Byte reportId, [System.Runtime.InteropServices.In()] System.Boolean useControlChannel, out System.UInt16 pReportData);
     }
@@ -167,15 +166,15 @@ namespace AnotoGenericStreamer {
     }
 
     /// <summary>
-    /// TypeLibType 2 marks the class as creatable. ClassInterface 0 (None) means no automatic class
+    /// FCanCreate marks the class as creatable. ClassInterfaceType.None means no automatic class
     /// interface is generated, so COM clients reach it only through IPenManager and the event
     /// source. The source interface string is a double-null-terminated list, as ComSourceInterfaces
     /// requires.
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("3DB13CB8-7096-4207-A9E0-C93482AA79FC")]
-    [System.Runtime.InteropServices.TypeLibType(((System.Int16)(2)))]
-    [System.Runtime.InteropServices.ClassInterface(((System.Int16)(0)))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfaces("AnotoGenericStreamer._IPenManagerEvents\0\0")]
     public class PenManagerClass : AnotoGenericStreamer.IPenManager, AnotoGenericStreamer.PenManager, AnotoGenericStreamer._IPenManagerEvents_Event {
         /// <summary>
@@ -184,7 +183,7 @@ namespace AnotoGenericStreamer {
         /// identical to the interface.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFunc(((System.Int16)(64)))]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(2)]
         public virtual extern void DisconnectBTStreamer();
 
@@ -221,7 +220,7 @@ namespace AnotoGenericStreamer {
         public virtual extern void SetPenActionArea([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial, [System.Runtime.InteropServices.In()] System.Byte areaType, [System.Runtime.InteropServices.In()] System.UInt16 areaValue);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFunc(((System.Int16)(64)))]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(11)]
         public virtual extern void ShutdownPen([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial);
 
@@ -238,17 +237,17 @@ namespace AnotoGenericStreamer {
         public virtual extern void GetEraserVertex([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("AnotoGenericStreamer.PenTipType")] PenTipType PenTipType, [System.Runtime.InteropServices.In()] System.UInt16 index, out System.Single pX, out System.Single pY);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFunc(((System.Int16)(64)))]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(14)]
         public virtual extern void SetPenHoverMode([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial, [System.Runtime.InteropServices.In()] System.Boolean hoverMode);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFunc(((System.Int16)(64)))]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(15)]
         public virtual extern void internalSetReport([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial, [System.Runtime.InteropServices.In()] System.Byte reportId, [System.Runtime.InteropServices.In()] System.UInt16 reportData, [System.Runtime.InteropServices.In()] System.Boolean useControlChannel);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFunc(((System.Int16)(64)))]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(16)]
         public virtual extern void internalGetReport([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] System.String penSerial, [System.Runtime.InteropServices.In()] System.Byte reportId, [System.Runtime.InteropServices.In()] System.Boolean useControlChannel, out System.UInt16 pReportData);
 
@@ -321,7 +320,7 @@ namespace AnotoGenericStreamer {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("B8C60D50-006D-4FA2-89EB-C236CC0B9815")]
-    [System.Runtime.InteropServices.InterfaceType(((System.Int16)(2)))]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _IPenManagerEvents {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(1)]
@@ -450,7 +449,7 @@ namespace AnotoGenericStreamer {
         }
     }
 
-    [System.Runtime.InteropServices.ClassInterface(((System.Int16)(0)))]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     internal sealed class _IPenManagerEvents_SinkHelper : AnotoGenericStreamer._IPenManagerEvents {
         public AnotoGenericStreamer._IPenManagerEvents_PenConnectedEventHandler m_PenConnectedDelegate;
         public AnotoGenericStreamer._IPenManagerEvents_PenDisconnectedEventHandler m_PenDisconnectedDelegate;
