@@ -8,7 +8,7 @@
 
 typedef int32_t HRESULT;
 typedef uint16_t *BSTR;
-typedef struct { uint32_t a; uint16_t b, c; uint8_t d[8]; } GUID;
+typedef struct { uint32_t Data1; uint16_t Data2, Data3; uint8_t Data4[8]; } GUID;
 typedef void (*Fn)(void);
 
 #define E_NOTIMPL ((HRESULT)0x80004001)
